@@ -66,8 +66,11 @@ namespace ActiveMaintenance
             {
                 // This centers the table in its parent whenever its bounds change; a 389 px panel
                 // with a 272 px table gives Left 58.
-                e.AffectedControl.Left = e.AffectedControl.Parent.Width / 2 - e.AffectedControl.Size.Width / 2;
-                e.AffectedControl.Top = e.AffectedControl.Parent.Height / 2 - e.AffectedControl.Size.Height / 2;
+                // Mono leaves AffectedControl empty when the table's own bounds change; the
+                // sender is then the table.
+                Control c = e.AffectedControl ?? (Control)sender;
+                c.Left = c.Parent.Width / 2 - c.Size.Width / 2;
+                c.Top = c.Parent.Height / 2 - c.Size.Height / 2;
             }
         }
 

@@ -45,7 +45,9 @@ namespace ActiveMaintenance
             {
                 if (font.Name == name)
                 {
-                    return font;
+                    // An installed family of the same name is preferred: libgdiplus (Mono) draws
+                    // the private collection's fonts as empty boxes.
+                    return FontFamily.Families.FirstOrDefault(f => f.Name == name) ?? font;
                 }
             }
             // Returns null when no loaded family has this name.

@@ -147,7 +147,7 @@ namespace ActiveMaintenance
                     // Pressed or checked images move 1 pixel right and down to give a sunken look.
                     // Text is moved the same way below.
                     imageRectangle.Offset(1, 1);
-                    ToolStripItemImageRenderEventArgs args = new ToolStripItemImageRenderEventArgs(e.Graphics, e.Item, imageRectangle);
+                    ToolStripItemImageRenderEventArgs args = new ToolStripItemImageRenderEventArgs(e.Graphics, e.Item, e.Image, imageRectangle);
                     base.OnRenderItemImage(args);
                     return;
                 }

@@ -500,7 +500,7 @@ namespace ActiveMaintenance {
                     if (typeMap.ContainsKey(mtype)) {
                         return typeMap[mtype].Item1;
                     }
-                    return Resources.GetString("UnknownModel") + string.Format(" ({0:X2})", mtype);
+                    return Resources.GetString("UnknownMachine") + string.Format(" ({0:X2})", mtype);
                 }
             }
             /// <summary>
