@@ -68,7 +68,7 @@ namespace ActiveMaintenance
             this.labelValue.Location = new System.Drawing.Point(103, 0);
             this.labelValue.Margin = new System.Windows.Forms.Padding(0);
             this.labelValue.Name = "labelValue";
-            this.labelValue.Padding = new System.Windows.Forms.Padding(4, 0, 0, 4);
+            this.labelValue.Padding = new System.Windows.Forms.Padding(4, 0, 0, 0);
             this.labelValue.Size = new System.Drawing.Size(252, 25);
             this.labelValue.TabIndex = 3;
             this.labelValue.Text = "Description";
@@ -81,7 +81,7 @@ namespace ActiveMaintenance
             this.labelOn.Location = new System.Drawing.Point(76, 0);
             this.labelOn.Margin = new System.Windows.Forms.Padding(0);
             this.labelOn.Name = "labelOn";
-            this.labelOn.Padding = new System.Windows.Forms.Padding(4, 0, 0, 4);
+            this.labelOn.Padding = new System.Windows.Forms.Padding(4, 0, 0, 0);
             this.labelOn.Size = new System.Drawing.Size(27, 25);
             this.labelOn.TabIndex = 2;
             this.labelOn.Text = "ON";
@@ -106,7 +106,7 @@ namespace ActiveMaintenance
             this.labelOff.Location = new System.Drawing.Point(5, 0);
             this.labelOff.Margin = new System.Windows.Forms.Padding(0);
             this.labelOff.Name = "labelOff";
-            this.labelOff.Padding = new System.Windows.Forms.Padding(0, 0, 4, 4);
+            this.labelOff.Padding = new System.Windows.Forms.Padding(0, 0, 4, 0);
             this.labelOff.Size = new System.Drawing.Size(31, 25);
             this.labelOff.TabIndex = 0;
             this.labelOff.Text = "OFF";
