@@ -1,0 +1,174 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace ActiveMaintenance.Tests
+{
+    /// <summary>
+    /// The device stand-in as a process on a pty link, with its standard input open for changes.
+    /// </summary>
+    sealed class DeviceProcess : IDisposable
+    {
+        public readonly string Port;
+        readonly Process process;
+
+        public DeviceProcess(string port, string args)
+        {
+            Port = port;
+            string exe = Path.Combine(Path.GetDirectoryName(typeof(DeviceProcess).Assembly.Location), "Device.exe");
+            process = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" --port " + port + " " + args)
+            {
+                UseShellExecute = false,
+                RedirectStandardInput = true,
+                RedirectStandardOutput = true,
+            });
+            Assert.StartsWith("device", process.StandardOutput.ReadLine());
+        }
+
+        /// <summary>Changes a variable on the device, as a hand on it would.</summary>
+        public void Set(string name, uint value)
+        {
+            process.StandardInput.WriteLine(name + "=" + value.ToString("X"));
+            process.StandardInput.Flush();
+            Thread.Sleep(100);
+        }
+
+        public void Dispose()
+        {
+            if (!process.HasExited)
+                process.Kill();
+            process.WaitForExit();
+            File.Delete(Port);
+        }
+    }
+
+    /// <summary>
+    /// A form of the program on a UI thread of its own, driven through its own handlers.
+    /// </summary>
+    class FormDriver<TForm> : IDisposable where TForm : Form
+    {
+        public TForm Form;
+        readonly Thread thread;
+        const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+
+        public FormDriver(Func<TForm> create)
+        {
+            var shown = new ManualResetEventSlim();
+            thread = new Thread(() =>
+            {
+                Form = create();
+                Form.Shown += (s, e) => shown.Set();
+                Application.Run(Form);
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
+            thread.Start();
+            Assert.True(shown.Wait(30000), "form not shown");
+        }
+
+        public T Ui<T>(Func<T> f) => (T)Form.Invoke(f);
+
+        public void Ui(Action a) => Form.Invoke(a);
+
+        /// <summary>Runs a handler on the UI thread without waiting, for one that may open a modal box.</summary>
+        public void Post(string method, params object[] args) => Form.BeginInvoke(new Action(() => Call(method, args)));
+
+        public object Call(string method, params object[] args) =>
+            Ui(() => typeof(TForm).GetMethod(method, Any).Invoke(Form, args));
+
+        public void Click(string handler) => Call(handler, null, EventArgs.Empty);
+
+        public T Get<T>(string field) => Ui(() => (T)typeof(TForm).GetField(field, Any).GetValue(Form));
+
+        public void Set(string field, object value) => Ui(() => typeof(TForm).GetField(field, Any).SetValue(Form, value));
+
+        public string Text(string control) => Ui(() => (string)typeof(TForm).GetField(control, Any).GetValue(Form).GetType().GetProperty("ValueText")?.GetValue(typeof(TForm).GetField(control, Any).GetValue(Form)) ?? ((Control)typeof(TForm).GetField(control, Any).GetValue(Form)).Text);
+
+        public static void WaitFor(Func<bool> condition, int ms = 20000, string what = "condition")
+        {
+            var sw = Stopwatch.StartNew();
+            while (!condition())
+            {
+                Assert.True(sw.ElapsedMilliseconds < ms, "timed out waiting for " + what);
+                Thread.Sleep(100);
+            }
+        }
+
+        /// <summary>Waits for a message box with this message, closes it and returns its caption.</summary>
+        public string CloseMessageBox(string message, int ms = 20000)
+        {
+            Form box = null;
+            WaitFor(() => (box = Ui(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => MessageOf(f) == message))) != null, ms, "message box " + message);
+            string caption = Ui(() => box.Text);
+            Ui(() => box.Close());
+            return caption;
+        }
+
+        static string MessageOf(Form f) =>
+            f.GetType().Name == "MessageBoxForm" ? (string)f.GetType().GetField("msgbox_text", Any)?.GetValue(f) : null;
+
+        public virtual void Dispose()
+        {
+            try
+            {
+                Ui(() => { foreach (var f in Application.OpenForms.Cast<Form>().ToArray()) f.Close(); });
+            }
+            catch (ObjectDisposedException) { }
+            catch (InvalidOperationException) { }
+            thread.Join(10000);
+        }
+    }
+
+    /// <summary>The main window with the device stand-in, as the README's start joins them.</summary>
+    class App : FormDriver<FormMain>
+    {
+        public readonly DeviceProcess Device;
+
+        public App(string deviceArgs = null, string port = "/dev/ttyUSB0") : base(() => new FormMain())
+        {
+            if (deviceArgs != null)
+                Device = new DeviceProcess(port, deviceArgs);
+        }
+
+        public void SelectPort(string port)
+        {
+            Ui(() =>
+            {
+                var combo = (ToolStripComboBox)typeof(FormMain).GetField("comboCOM", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Form);
+                combo.Items.Clear();
+                combo.Items.AddRange(System.IO.Ports.SerialPort.GetPortNames());
+                combo.SelectedItem = port;
+            });
+        }
+
+        /// <summary>Picks the device's port, clicks Connect and waits for the Online tile.</summary>
+        public void Connect()
+        {
+            SelectPort(Device.Port);
+            Click("buttonConnect_Click");
+            WaitFor(() => Get<bool>("connected") && Text("infoBox_1_1") == "Online", 30000, "Online");
+        }
+
+        public uint Status(string name) => Ui(() => Get<System.Collections.Generic.Dictionary<string, uint>>("status").TryGetValue(name, out uint v) ? v : uint.MaxValue);
+
+        public override void Dispose()
+        {
+            try
+            {
+                if (Get<bool>("connected"))
+                    Click("buttonConnect_Click");
+            }
+            catch (Exception) { }
+            base.Dispose();
+            Device?.Dispose();
+            LORRONIX.Close();
+        }
+    }
+}
