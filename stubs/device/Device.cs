@@ -6,7 +6,7 @@
 // mono Device.exe [--port /dev/ttyUSB0] [--version A07] [--mtype 0A] [--baud 1200] [--variant]
 //                 [--logs N] [--set name=HEX]...
 // While it runs, a line "name=HEX" on standard input changes a variable, as a hand on the device
-// would (a dip switch, an input, a fault).
+// would (a dip switch, an input, a fault), and a line that starts with '$' goes onto the line as it is.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -315,6 +315,14 @@ namespace ActiveMaintenance.DeviceStandIn
             string line;
             while ((line = Console.ReadLine()) != null)
             {
+                // A line that starts with '$' goes onto the serial line as it is, like noise or a
+                // corrupted frame.
+                if (line.StartsWith("$"))
+                {
+                    byte[] raw = Encoding.ASCII.GetBytes(line + "\r");
+                    write(master, raw, (IntPtr)raw.Length);
+                    continue;
+                }
                 string[] kv = line.Trim().Split('=');
                 if (kv.Length == 2)
                 {

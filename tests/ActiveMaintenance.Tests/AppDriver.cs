@@ -22,26 +22,36 @@ namespace ActiveMaintenance.Tests
         public DeviceProcess(string port, string args)
         {
             Port = port;
-            string exe = Path.Combine(Path.GetDirectoryName(typeof(DeviceProcess).Assembly.Location), "Device.exe");
+            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Device.exe");
             process = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" --port " + port + " " + args)
             {
                 UseShellExecute = false,
                 RedirectStandardInput = true,
                 RedirectStandardOutput = true,
+                RedirectStandardError = true,
             });
-            Assert.StartsWith("device", process.StandardOutput.ReadLine());
+            string line = process.StandardOutput.ReadLine();
+            if (line == null || !line.StartsWith("device"))
+                Assert.Fail("device stand-in: " + line + process.StandardError.ReadToEnd());
         }
 
         /// <summary>Changes a variable on the device, as a hand on it would.</summary>
-        public void Set(string name, uint value)
+        public void Set(string name, uint? value)
         {
-            process.StandardInput.WriteLine(name + "=" + value.ToString("X"));
+            process.StandardInput.WriteLine(name + (value.HasValue ? "=" + value.Value.ToString("X") : ""));
             process.StandardInput.Flush();
             Thread.Sleep(100);
         }
 
+        /// <summary>Puts a line onto the serial line as it is.</summary>
+        public void Raw(string line) => Set(line, null);
+
+        /// <summary>Freezes (true) or thaws the device: its link stays, but nothing answers.</summary>
+        public void Freeze(bool frozen) => Process.Start("kill", (frozen ? "-STOP " : "-CONT ") + process.Id).WaitForExit();
+
         public void Dispose()
         {
+            Freeze(false);
             if (!process.HasExited)
                 process.Kill();
             process.WaitForExit();
@@ -50,27 +60,49 @@ namespace ActiveMaintenance.Tests
     }
 
     /// <summary>
-    /// A form of the program on a UI thread of its own, driven through its own handlers.
+    /// The one UI thread of the test run: Mono's Windows Forms keeps to a single thread.
     /// </summary>
-    class FormDriver<TForm> : IDisposable where TForm : Form
+    static class UiThread
     {
-        public TForm Form;
-        readonly Thread thread;
-        const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+        static readonly Control host;
 
-        public FormDriver(Func<TForm> create)
+        static UiThread()
         {
-            var shown = new ManualResetEventSlim();
-            thread = new Thread(() =>
+            var ready = new ManualResetEventSlim();
+            Control h = null;
+            var thread = new Thread(() =>
             {
-                Form = create();
-                Form.Shown += (s, e) => shown.Set();
-                Application.Run(Form);
+                h = new Control();
+                h.CreateControl();
+                ready.Set();
+                Application.Run();
             });
             thread.SetApartmentState(ApartmentState.STA);
             thread.IsBackground = true;
             thread.Start();
-            Assert.True(shown.Wait(30000), "form not shown");
+            ready.Wait();
+            host = h;
+        }
+
+        public static T Run<T>(Func<T> f) => (T)host.Invoke(f);
+    }
+
+    /// <summary>
+    /// A form of the program, shown on the UI thread and driven through its own handlers.
+    /// </summary>
+    class FormDriver<TForm> : IDisposable where TForm : Form
+    {
+        public TForm Form;
+        const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+
+        public FormDriver(Func<TForm> create)
+        {
+            Form = UiThread.Run(() =>
+            {
+                var f = create();
+                f.Show();
+                return f;
+            });
         }
 
         public T Ui<T>(Func<T> f) => (T)Form.Invoke(f);
@@ -116,13 +148,12 @@ namespace ActiveMaintenance.Tests
 
         public virtual void Dispose()
         {
-            try
+            UiThread.Run(() =>
             {
-                Ui(() => { foreach (var f in Application.OpenForms.Cast<Form>().ToArray()) f.Close(); });
-            }
-            catch (ObjectDisposedException) { }
-            catch (InvalidOperationException) { }
-            thread.Join(10000);
+                foreach (var f in Application.OpenForms.Cast<Form>().ToArray())
+                    f.Close();
+                return 0;
+            });
         }
     }
 
