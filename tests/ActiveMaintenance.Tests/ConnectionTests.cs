@@ -55,7 +55,7 @@ namespace ActiveMaintenance.Tests
             using (var app = new App("--version A07 --mtype 0A --set fogleft=25 --set dipswitch=5 --set boardin=1001 --set boardout=100 --set selfdiag=0100"))
             {
                 app.Connect();
-                FormDriver<FormMain>.WaitFor(() => app.Text("infoBox_2_2") == "37 %" && app.Text("infoBox_1_4") == "Triggered");
+                FormDriver<FormMain>.WaitFor(() => app.Text("infoBox_2_2") == "37 %" && app.Text("infoBox_1_4") == "Triggered" && app.Text("toggleSwitch2") == "Switch 2 ON");
                 Assert.Equal("Yes", app.Text("infoBox_1_3"));
                 Assert.Equal("235 °C", app.Text("infoBox_2_4"));
                 Assert.Equal("No", app.Text("infoBox_3_1"));
