@@ -260,7 +260,7 @@ namespace ActiveMaintenance
                 // build CSV data
                 var stringBuilder = new System.Text.StringBuilder();
                 // The "sep=" line at the top tells spreadsheet apps which separator the file uses.
-                stringBuilder.AppendLine("sep =" + csvseparator);
+                stringBuilder.AppendLine("sep=" + csvseparator);
                 string[] lines = text.Split(new string[] { "\r\n", "\n" }, StringSplitOptions.None);
                 foreach (string line in lines)
                 {

@@ -193,6 +193,8 @@ namespace ActiveMaintenance.Tests
         {
             try
             {
+                // dialogs first: the log window holds the device until it closes
+                Ui(() => { foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f != Form).ToArray()) f.Close(); });
                 if (Get<bool>("connected"))
                     Click("buttonConnect_Click");
             }
