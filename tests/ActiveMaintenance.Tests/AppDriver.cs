@@ -191,6 +191,7 @@ namespace ActiveMaintenance.Tests
 
         public override void Dispose()
         {
+            Device?.Freeze(false);
             try
             {
                 // dialogs first: the log window holds the device until it closes

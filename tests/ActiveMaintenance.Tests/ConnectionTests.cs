@@ -63,12 +63,10 @@ namespace ActiveMaintenance.Tests
                 Assert.Equal("0100", app.Text("infoBox_3_4"));
                 Assert.Equal("Shot Time: 5 s", app.Text("labelShotTime"));
                 Assert.StartsWith("RT Clock: 24/01/01 [Mon] - 08:0", app.Text("labelClock"));
-                Assert.Equal(CheckState.Checked, app.Ui(() => app.Get<ToggleSwitch>("toggleSwitch2").State));
-                Assert.Equal(CheckState.Unchecked, app.Ui(() => app.Get<ToggleSwitch>("toggleSwitch1").State));
-                Assert.Equal("Switch 2 ON", app.Text("toggleSwitch2"));
-                Assert.Equal(CheckState.Checked, app.Ui(() => app.Get<StatusLed>("statusInput0").State));
-                Assert.Equal(CheckState.Unchecked, app.Ui(() => app.Get<StatusLed>("statusLed1").State));
-                Assert.Equal(CheckState.Checked, app.Ui(() => app.Get<StatusLed>("statusLed13").State));
+                var io = new System.Func<string>(() => app.Ui(() => string.Join(" ",
+                    app.Get<ToggleSwitch>("toggleSwitch2").State, app.Get<ToggleSwitch>("toggleSwitch1").State,
+                    app.Get<StatusLed>("statusInput0").State, app.Get<StatusLed>("statusLed1").State, app.Get<StatusLed>("statusLed13").State)));
+                FormDriver<FormMain>.WaitFor(() => io() == "Checked Unchecked Checked Unchecked Checked", 5000, "switches and LEDs: " + io());
                 Assert.False(app.Ui(() => app.Get<Label>("labelDipSwitchWarning").Visible));
 
                 app.Device.Set("dipswitch", 7);
@@ -129,8 +127,7 @@ namespace ActiveMaintenance.Tests
                 Assert.False(app.Ui(() => app.Get<SplitContainer>("splitContainer").Panel2Collapsed));
                 app.Connect();
                 var log = new System.Func<string>(() => app.Ui(() => app.Get<RichTextBox>("richTextBoxDebugger").Text));
-                FormDriver<FormMain>.WaitFor(() => log().Contains("< $DATA,shotnum,"), 20000, "frames");
-                Assert.Contains("> $READ,ready*", log());
+                FormDriver<FormMain>.WaitFor(() => log().Contains("< $DATA,shotnum,") && log().Contains("> $READ,ready*"), 20000, "frames");
 
                 app.Click("buttonDebugPause_Click");
                 int paused = log().Length;

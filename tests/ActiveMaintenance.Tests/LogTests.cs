@@ -76,7 +76,7 @@ namespace ActiveMaintenance.Tests
 
                 app.Device.Freeze(true);
                 log.Click("buttonPause_Click");
-                WaitFor(() => log.Get<int>("downloaded") > held, 10000, "failed entry");
+                try { WaitFor(() => log.Get<int>("downloaded") > held, 10000, "failed entry"); } catch (Exception) { Assert.Fail("paused=" + log.Get<bool>("paused") + " downloaded=" + log.Get<int>("downloaded") + " held=" + held + " alive=" + log.Get<System.Threading.Thread>("logThread").IsAlive + " state=" + log.Get<System.Threading.Thread>("logThread").ThreadState); }
                 log.Click("buttonPause_Click");
                 app.Device.Freeze(false);
                 System.Threading.Thread.Sleep(1500);
