@@ -48,6 +48,19 @@ namespace ActiveMaintenance
             base.WndProc(ref m);
         }
 
+        /// <summary>
+        /// Mono does not pass a click on to the window underneath for HTTRANSPARENT, so the label
+        /// hands it to its parent.
+        /// </summary>
+        protected override void OnClick(EventArgs e)
+        {
+            base.OnClick(e);
+            if ((!designMode ?? false) && Parent != null)
+            {
+                InvokeOnClick(Parent, e);
+            }
+        }
+
         [Description("Foreground color for disabled content")]
         [Category("Appearance")]
         [Browsable(true)]
