@@ -121,7 +121,11 @@ namespace ActiveMaintenance.Tests
 
         public void Set(string field, object value) => Ui(() => typeof(TForm).GetField(field, Any).SetValue(Form, value));
 
-        public string Text(string control) => Ui(() => (string)typeof(TForm).GetField(control, Any).GetValue(Form).GetType().GetProperty("ValueText")?.GetValue(typeof(TForm).GetField(control, Any).GetValue(Form)) ?? ((Control)typeof(TForm).GetField(control, Any).GetValue(Form)).Text);
+        public string Text(string control) => Ui(() =>
+        {
+            object c = typeof(TForm).GetField(control, Any).GetValue(Form);
+            return (string)c.GetType().GetProperty("ValueText")?.GetValue(c) ?? ((Control)c).Text;
+        });
 
         public static void WaitFor(Func<bool> condition, int ms = 20000, string what = "condition")
         {
@@ -192,14 +196,15 @@ namespace ActiveMaintenance.Tests
         public override void Dispose()
         {
             Device?.Freeze(false);
-            try
+            // stop the update loop, then close whatever it or the test left open (the log window,
+            // a message box the loop waits on) until the loop has ended
+            Set("connected", false);
+            var sw = Stopwatch.StartNew();
+            while (Get<Thread>("updateThread")?.IsAlive == true && sw.ElapsedMilliseconds < 20000)
             {
-                // dialogs first: the log window holds the device until it closes
                 Ui(() => { foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f != Form).ToArray()) f.Close(); });
-                if (Get<bool>("connected"))
-                    Click("buttonConnect_Click");
+                Thread.Sleep(200);
             }
-            catch (Exception) { }
             base.Dispose();
             Device?.Dispose();
             LORRONIX.Close();

@@ -26,7 +26,7 @@ namespace ActiveMaintenance.Tests
             {
                 app.Connect();
                 Assert.Equal("Model: DENSITY 390F", app.Text("labelModel"));
-                Assert.Equal(4800, LORRONIX.ExpectedReplyDuration(null, 0) > 0 ? typeof(LORRONIX).GetField("comBaud", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null) : 0);
+                Assert.Equal(4800, typeof(LORRONIX).GetField("comBaud", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null));
             }
         }
 

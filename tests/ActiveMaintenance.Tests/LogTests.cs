@@ -62,7 +62,7 @@ namespace ActiveMaintenance.Tests
         [Fact]
         public void J11_PauseHoldsTheDownloadAndAFailedEntryLeavesAGap()
         {
-            using (var app = new App("--version A06 --mtype 0A --logs 6"))
+            using (var app = new App("--version A06 --mtype 02 --logs 12"))
             {
                 app.Connect();
                 var log = OpenLog(app);
@@ -71,22 +71,23 @@ namespace ActiveMaintenance.Tests
                 Assert.Equal("Resume", log.Ui(() => log.Get<ToolStripButton>("buttonPause").Text));
                 System.Threading.Thread.Sleep(1500);
                 int held = log.Get<int>("downloaded");
+                Assert.True(held < 12, "paused at " + held);
                 System.Threading.Thread.Sleep(2500);
                 Assert.Equal(held, log.Get<int>("downloaded"));
 
                 app.Device.Freeze(true);
                 log.Click("buttonPause_Click");
-                try { WaitFor(() => log.Get<int>("downloaded") > held, 10000, "failed entry"); } catch (Exception) { Assert.Fail("paused=" + log.Get<bool>("paused") + " downloaded=" + log.Get<int>("downloaded") + " held=" + held + " alive=" + log.Get<System.Threading.Thread>("logThread").IsAlive + " state=" + log.Get<System.Threading.Thread>("logThread").ThreadState); }
+                WaitFor(() => log.Get<int>("downloaded") > held, 10000, "failed entry");
                 log.Click("buttonPause_Click");
                 app.Device.Freeze(false);
                 System.Threading.Thread.Sleep(1500);
                 log.Click("buttonPause_Click");
-                WaitFor(() => log.Get<int>("downloaded") == 6, 20000, "download end");
-                System.Threading.Thread.Sleep(1500);
+                WaitFor(() => log.Get<int>("downloaded") == 12, 30000, "download end");
+                WaitFor(() => log.Get<int>("displayedLines") == log.Get<System.Collections.Generic.List<string>>("logLines").Count, 10000, "display");
                 var entries = Lines(log).Where(l => l.Length > 3 && char.IsDigit(l[0])).Select(l => l.Substring(0, 3)).ToArray();
-                Assert.True(entries.Length < 6, "a gap: " + string.Join(" ", entries));
-                Assert.Equal("006", entries[0]);
-                Assert.Equal(6, log.Get<int>("downloaded"));
+                Assert.True(entries.Length < 12, "a gap: " + string.Join(" ", entries));
+                Assert.Equal("012", entries[0]);
+                Assert.Equal("001", entries.Last());
             }
         }
 
