@@ -123,8 +123,14 @@ namespace ActiveMaintenance.Tests
         {
             using (var app = new App("--version A07"))
             {
+                var collapsed = new System.Func<bool>(() => app.Ui(() => app.Get<SplitContainer>("splitContainer").Panel2Collapsed));
+                bool before = collapsed();
                 app.Click("buttonDebug_Click");
-                Assert.False(app.Ui(() => app.Get<SplitContainer>("splitContainer").Panel2Collapsed));
+                Assert.NotEqual(before, collapsed());
+                if (collapsed())
+                    app.Click("buttonDebug_Click"); // the saved settings had it open
+                Assert.False(collapsed());
+                Assert.True(Debugger.Enabled);
                 app.Connect();
                 var log = new System.Func<string>(() => app.Ui(() => app.Get<RichTextBox>("richTextBoxDebugger").Text));
                 FormDriver<FormMain>.WaitFor(() => log().Contains("< $DATA,shotnum,") && log().Contains("> $READ,ready*"), 20000, "frames");
