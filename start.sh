@@ -11,6 +11,6 @@ for ((i = 0; i < ${#args[@]}; i++)); do
 done
 mono stubs/device/bin/Debug/net48/Device.exe "$@" &
 device=$!
-trap 'kill $device 2>/dev/null' EXIT
+trap 'kill $device 2>/dev/null; [ -L "$port" ] && rm -f "$port"' EXIT
 for _ in $(seq 50); do [ -e "$port" ] && break; sleep 0.2; done
 MONO_IOMAP=all LD_PRELOAD=$bin/libserial-line.so LD_LIBRARY_PATH=$bin mono "$bin/ActiveMaintenance.exe"
