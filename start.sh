@@ -9,7 +9,7 @@ args=("$@")
 for ((i = 0; i < ${#args[@]}; i++)); do
     [ "${args[i]}" = "--port" ] && port=${args[i+1]}
 done
-mono stubs/device/bin/Debug/net48/Device.exe "$@" &
+mono stubs/device/bin/Debug/net48/Device.exe "$@" <&0 &
 device=$!
 trap 'kill $device 2>/dev/null; [ -L "$port" ] && rm -f "$port"' EXIT
 for _ in $(seq 50); do [ -e "$port" ] && break; sleep 0.2; done

@@ -34,6 +34,8 @@ namespace ActiveMaintenance
 
             // set toolbar style
             toolStripMenu1.Renderer = new ToolbarProfessionalRenderer(new ToolbarProfessionalColorTable());
+            // Mono sizes a hosted text box by its text even when AutoSize is off: keep the designed size.
+            textBoxSN.TextBox.MinimumSize = textBoxSN.TextBox.MaximumSize = textBoxSN.Size;
         }
 
         /// <summary>

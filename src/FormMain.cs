@@ -1535,6 +1535,15 @@ namespace ActiveMaintenance
             int windowBorders = this.Height - this.ClientSize.Height;
             int windowSides = this.Width - this.ClientSize.Width;
 
+            // Mono lays every end-aligned item of a vertical toolbar at the same bottom place;
+            // there, bottom margins lift each item above those laid out before it.
+            int bottom = checkAutoClean.Margin.Bottom, lift = 0;
+            foreach (ToolStripItem item in new ToolStripItem[] { checkAutoClean, checkVertical, checkFullScreen })
+            {
+                item.Margin = new Padding(item.Margin.Left, item.Margin.Top, item.Margin.Right, bottom + (isVertical && Type.GetType("Mono.Runtime") != null ? lift : 0));
+                lift += item.GetPreferredSize(Size.Empty).Height + item.Margin.Top + bottom;
+            }
+
             if (isVertical)
             {
                 toolStrip.LayoutStyle = ToolStripLayoutStyle.VerticalStackWithOverflow;

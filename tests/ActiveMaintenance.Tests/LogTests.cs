@@ -39,6 +39,7 @@ namespace ActiveMaintenance.Tests
                 Assert.Equal("005\t2023/12/31\t18:00:00\t[0C]\tStatus\tS1P05V02\tShot 1 (ARM=1, TRG=0, IN0=1, IN1=0, PIR=0, arm=0, trig=1, in0=0, in1=0)", lines[21]);
                 Assert.Equal("001\t2023/12/31\t14:00:00\t[00]\tStatus\tPOWERON\tPower on", lines[25]);
 
+                Assert.Equal(100, log.Ui(() => log.Get<ToolStripTextBox>("textBoxSN").Bounds.Width));
                 log.Ui(() => log.Get<ToolStripTextBox>("textBoxSN").Text = "SN42");
                 Assert.Equal("Model: DENSITY 390 - Serial Number: SN42", Lines(log)[0]);
 

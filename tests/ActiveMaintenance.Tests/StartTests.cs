@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -28,6 +29,8 @@ namespace ActiveMaintenance.Tests
                 {
                     app.Ui(() => app.Get<ToolStripButton>("checkVertical").PerformClick());
                     Assert.Equal(DockStyle.Left, app.Ui(() => app.Get<ToolStrip>("toolStrip").Dock));
+                    var ends = new[] { "checkAutoClean", "checkVertical", "checkFullScreen" }.Select(n => app.Ui(() => app.Get<ToolStripButton>(n).Bounds)).ToArray();
+                    Assert.False(ends[0].IntersectsWith(ends[1]) || ends[1].IntersectsWith(ends[2]) || ends[0].IntersectsWith(ends[2]), string.Join(" ", ends));
                     app.Ui(() => app.Get<ToolStripButton>("checkFullScreen").PerformClick());
                     Assert.Equal(FormBorderStyle.None, app.Ui(() => app.Form.FormBorderStyle));
                     var esc = new Message();
