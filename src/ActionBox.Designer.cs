@@ -23,7 +23,7 @@ namespace ActiveMaintenance
         private TransparentLabel labelIcon;
         private TransparentLabel labelValue;
         private System.Windows.Forms.Panel panelOuter;
-        private Color _backColor;
+        private Color _backColor = SystemColors.ActiveCaption;
         [System.ComponentModel.Description("Base background color for content")]
         [System.ComponentModel.Category("Appearance")]
         [System.ComponentModel.Browsable(true)]

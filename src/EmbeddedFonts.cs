@@ -12,7 +12,7 @@ namespace ActiveMaintenance
         private static readonly PrivateFontCollection pfc = new PrivateFontCollection();
         private static readonly Dictionary<string, (int index, int len)> loaded = new Dictionary<string, (int, int)>();
 
-        internal static unsafe (int index, int len) LoadEmbeddeResource(string fontName)
+        internal static (int index, int len) LoadEmbeddeResource(string fontName)
         {
             // Both static constructors load Roboto, but the cache adds it to the collection only
             // once.
@@ -29,10 +29,9 @@ namespace ActiveMaintenance
             byte[] fontdata = new byte[stream.Length];
             stream.Read(fontdata, 0, (int)stream.Length);
             stream.Close();
-            fixed (byte* pFontData = fontdata)
-            {
-                pfc.AddMemoryFont((IntPtr)pFontData, fontdata.Length);
-            }
+            // The collection reads the font memory for as long as it lives, so the data stays
+            // pinned for the life of the process.
+            pfc.AddMemoryFont(System.Runtime.InteropServices.GCHandle.Alloc(fontdata, System.Runtime.InteropServices.GCHandleType.Pinned).AddrOfPinnedObject(), fontdata.Length);
             // Records which families this file added; with 2 already present and 1 added, the
             // entry is (2, 1).
             loaded[fontName] = (i, pfc.Families.Length - i);

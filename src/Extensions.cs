@@ -112,9 +112,9 @@ namespace ActiveMaintenance
             // item.
             Rectangle bounds = new Rectangle(0, 0, button.Width - 1, button.Height - 1);
 
-            // Hover (Selected) is tested first, so a checked button that is hovered shows the
-            // hover colours.
-            if (button.Selected)
+            // Hover (Selected) is tested before Checked, so a checked button that is hovered shows
+            // the hover colours; a pressed button, which is also Selected, shows the pressed ones.
+            if (button.Selected && !button.Pressed)
             {
                 // The brushes and pens created here are not disposed in this method.
                 g.FillRoundedRectangle(new SolidBrush(ProfessionalColors.ButtonSelectedHighlight), bounds, radius);

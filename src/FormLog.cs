@@ -100,16 +100,19 @@ namespace ActiveMaintenance
             // read number of events
             if (LORRONIX.GetLogsNum(out events) && events > 0)
             {
-                logLines.Add(GetResourceString("Model") + ": " + model);
-                logLines.Add(GetResourceString("Firmware Version") + ": " + fwver);
-                logLines.Add(GetResourceString("Date") + ": " + date);
-                logLines.Add(GetResourceString("Event Log") + ": " + events.ToString());
-                logLines.Add("");
-                logLines.Add("---------------------------------------------------------------------------------------------------------------");
-                string line = GetResourceString("N") + "\t" + GetResourceString("Date") + "\t" + GetResourceString("Time") + "\t" + GetResourceString("Code") + "\t"
-                            + GetResourceString("Class") + "\t" + GetResourceString("Event") + "\t" + GetResourceString("Description");
-                logLines.Add(line);
-                logLines.Add("---------------------------------------------------------------------------------------------------------------");
+                lock (logLines)
+                {
+                    logLines.Add(GetResourceString("Model") + ": " + model);
+                    logLines.Add(GetResourceString("Firmware Version") + ": " + fwver);
+                    logLines.Add(GetResourceString("Date") + ": " + date);
+                    logLines.Add(GetResourceString("Event Log") + ": " + events.ToString());
+                    logLines.Add("");
+                    logLines.Add("---------------------------------------------------------------------------------------------------------------");
+                    string line = GetResourceString("N") + "\t" + GetResourceString("Date") + "\t" + GetResourceString("Time") + "\t" + GetResourceString("Code") + "\t"
+                                + GetResourceString("Class") + "\t" + GetResourceString("Event") + "\t" + GetResourceString("Description");
+                    logLines.Add(line);
+                    logLines.Add("---------------------------------------------------------------------------------------------------------------");
+                }
             }
 
             // download data
@@ -135,7 +138,8 @@ namespace ActiveMaintenance
                         string line = i.ToString("D3") + "\t" + "20" + _year.ToString("D2") + "/" + _month.ToString("D2") + "/" + _date.ToString("D2") + "\t"
                                     + hour.ToString("D2") + ":" + min.ToString("D2") + ":" + sec.ToString("D2") + "\t[" + logclass.ToString("X2") + "]\t"
                                     + GetResourceString(logclstr) + "\t" + code + "\t" + LORRONIX.Machine.FormatLogEvent(code);
-                        logLines.Add(line);
+                        lock (logLines)
+                            logLines.Add(line);
                     }
                     // The counter and progress advance even when SendLog fails, so a failed entry
                     // leaves a gap instead of being retried, and downloaded still reaches events.
@@ -178,11 +182,12 @@ namespace ActiveMaintenance
 
             // Only one buffered line is appended per tick, so the display can fall behind the
             // download and catch up over later ticks.
-            if (!closing && displayedLines < logLines.Count)
-            {
-                logText.AppendText(logLines[displayedLines] + Environment.NewLine);
-                displayedLines++;
-            }
+            lock (logLines)
+                if (!closing && displayedLines < logLines.Count)
+                {
+                    logText.AppendText(logLines[displayedLines] + Environment.NewLine);
+                    displayedLines++;
+                }
 
             // The hidden check runs every tick. With events = 0 it stays hidden from the first
             // tick.
@@ -272,7 +277,7 @@ namespace ActiveMaintenance
                     string[] cells = line.Split('\t');
                     // Only the last cell is quoted, since the description text may itself contain
                     // the separator. Header lines without tabs are quoted as a whole.
-                    cells[cells.Length - 1] = "\"" + cells[cells.Length - 1] + "\"";
+                    cells[cells.Length - 1] = "\"" + cells[cells.Length - 1].Replace("\"", "\"\"") + "\"";
                     string newline = String.Join(csvseparator, cells);
                     stringBuilder.AppendLine(newline);
                 }

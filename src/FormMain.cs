@@ -246,7 +246,7 @@ namespace ActiveMaintenance
                 if (Screen.AllScreens.Any(s => s.WorkingArea.IntersectsWith(Properties.Settings.Default.MainFormRect)))
                 {
                     this.Bounds = Properties.Settings.Default.MainFormRect;
-                    if (WindowState != FormWindowState.Minimized)
+                    if (Properties.Settings.Default.MainFormState != FormWindowState.Minimized)
                         WindowState = Properties.Settings.Default.MainFormState;
                 }
             }
@@ -503,14 +503,13 @@ namespace ActiveMaintenance
         }
 
         /// <summary>
-        /// Unlike GetVar, this needs a completed connection, so no writes are made during connect
-        /// except the A02 failedshot write, which follows the read of connected only... it is
-        /// called while connecting is still true and connected false.
+        /// Like GetVar, this is also allowed while connecting, so the A02 failedshot write can be
+        /// made during the connect sequence before connected is set.
         /// </summary>
         bool SetVar(string var, uint value)
         {
             var rv = false;
-            if (!connected)
+            if (!connected && !connecting)
                 return false;
             try
             {

@@ -120,7 +120,7 @@ namespace ActiveMaintenance {
                 { 0x4B, ("DENSITY HP14000",  30, 30, 0xC8, CPLUS   ) },
                 { 0x4C, ("PUMP 6000 CPLUS",   4,  1, 0x50, CPLUS   ) },
                 { 0x4D, ("PUMP 14000 CPLUS", 30, 30, 0xC8, CPLUS   ) },
-                { 0x4E, ("TEMPEST-AUTO",      2,  2, 0x3C, CPLUS   ) },
+                { 0x4E, ("TEMPEST-AUTO",      2,  2, 0x3C, TEMPEST ) },
                 { 0x4F, ("UNIK-AUTO",         2,  2, 0x3C, TEMPEST ) }
                 };
 
@@ -657,10 +657,11 @@ namespace ActiveMaintenance {
                 // Some models share an mtype with a variant registered under mtype | 0x1000. For
                 // example, 0x0A has max shot time 0x14, while 0x100A has 0x1E. The variant is
                 // adopted only if the device accepts, stores and reads back the variant's larger
-                // temporary shot time. The temporary value is then reset to 0.
+                // temporary shot time. The temporary value is then reset to 0 either way.
                 if (typeMap.ContainsKey(mtype | 0x1000)) {
                     uint temporaryShotTimeTest = typeMap[mtype | 0x1000].Item4;
-                    if (SetVar("shtimetmp", temporaryShotTimeTest) && GetVar("shtimetmp", out var ff) && temporaryShotTimeTest == ff && SetVar("shtimetmp", 0)) {
+                    bool accepted = SetVar("shtimetmp", temporaryShotTimeTest) && GetVar("shtimetmp", out var ff) && temporaryShotTimeTest == ff;
+                    if (SetVar("shtimetmp", 0) && accepted) {
                         mtype |= 0x1000;
                     }
                 }
@@ -799,14 +800,13 @@ namespace ActiveMaintenance {
             int p = 1;
             // The body, from index 1 up to the last 5 characters, may hold only letters, digits
             // and !"#$%&, characters. p then has to land on the '*' that precedes the four CRC
-            // digits. A frame shorter than 5 characters lands p on an index the check cannot
-            // satisfy.
+            // digits. A frame shorter than 6 characters has no room for them and is rejected.
             for (; p < len - 5; p++) {
                 if (!(char.IsLetterOrDigit(s, p) || "!\"#$%&,".Contains(s[p]))) {
                     return -3;
                 }
             }
-            if (s[p] != '*') {
+            if (len < 6 || s[p] != '*') {
                 return -3;
             }
             p++;

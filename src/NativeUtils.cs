@@ -57,7 +57,7 @@ namespace ActiveMaintenance
                 {
                     // LParam packs screen coordinates as low and high 16-bit words, which the
                     // Point(int) constructor splits into X and Y.
-                    Point pos = parent.PointToClient(new Point(m.LParam.ToInt32()));
+                    Point pos = parent.PointToClient(new Point(unchecked((int)(long)m.LParam)));
                     // The corner is one scrollbar width by one scrollbar height, read once at
                     // construction; GRIP_SIZE plays no part in the test.
                     if (pos.X >= parent.ClientSize.Width - cx && pos.Y >= parent.ClientSize.Height - cy)

@@ -120,7 +120,6 @@ namespace ActiveMaintenance
             {
                 stringFormat.FormatFlags |= (StringFormatFlags.NoWrap | StringFormatFlags.MeasureTrailingSpaces);
             }
-            // The brush and StringFormat are not disposed in this method.
             Brush brush = new SolidBrush(_disableColor);
             Rectangle clientRectangle = ClientRectangle;
             // The text is laid out inside the client area less the padding.
@@ -129,6 +128,8 @@ namespace ActiveMaintenance
             clientRectangle.Width -= Padding.Left + Padding.Right;
             clientRectangle.Height -= Padding.Top + Padding.Bottom;
             e.Graphics.DrawString(Text, Font, brush, clientRectangle, stringFormat);
+            brush.Dispose();
+            stringFormat.Dispose();
         }
     }
 }

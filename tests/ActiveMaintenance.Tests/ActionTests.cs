@@ -200,6 +200,7 @@ namespace ActiveMaintenance.Tests
                 ("31", new[] { "Fault: heater over temperature", "Reserved bit" }),                     // COMPACT
                 ("0A", new[] { "Fault: heater over temperature", "Fault: triac over temperature" }),    // CPLUS
                 ("3B", new[] { "Fault: coil over temperature", "Fault: coil out of specification" }),   // TEMPEST
+                ("4E", new[] { "Fault: coil over temperature", "Fault: coil out of specification" }),   // TEMPEST-AUTO
                 ("99", new[] { "Reserved bit", "Reserved bit" }) })                                     // not in the table
             {
                 using (var device = new DeviceProcess("/dev/ttyUSB1", "--version A03 --mtype " + mtype))

@@ -93,6 +93,7 @@ namespace ActiveMaintenance.Tests
                 app.Connect();
                 FormDriver<FormMain>.WaitFor(() => app.Text("infoBox_2_2") == "Low" && app.Text("infoBox_2_3") == "Ok");
                 Assert.Equal("TAMPER", app.Ui(() => app.Get<InfoBox>("infoBox_2_1").ContentText));
+                Assert.Contains("> $WRITE,failedshot,1*", app.Ui(() => app.Get<RichTextBox>("richTextBoxDebugger").Text));
                 Assert.False(app.Ui(() => app.Get<ToolStripButton>("buttonClock").Enabled));
             }
         }

@@ -24,6 +24,8 @@ namespace ActiveMaintenance.Tests
                     Assert.Equal(-4, LORRONIX.Recv(1000, out _));
                     device.Raw("$A K*1234");
                     Assert.Equal(-3, LORRONIX.Recv(1000, out _));
+                    device.Raw("$*AB");
+                    Assert.Equal(-3, LORRONIX.Recv(1000, out _));
                     Assert.True(LORRONIX.Heartbeat());
                     Assert.Equal(-1, LORRONIX.Recv(300, out _));
                     Assert.False(LORRONIX.OnLine);
