@@ -657,11 +657,11 @@ namespace ActiveMaintenance {
                 // Some models share an mtype with a variant registered under mtype | 0x1000. For
                 // example, 0x0A has max shot time 0x14, while 0x100A has 0x1E. The variant is
                 // adopted only if the device accepts, stores and reads back the variant's larger
-                // temporary shot time. The temporary value is then reset to 0 either way.
+                // temporary shot time. Once the write is accepted, the temporary value is reset to 0
+                // whatever the read-back gives (the single & still runs the reset).
                 if (typeMap.ContainsKey(mtype | 0x1000)) {
                     uint temporaryShotTimeTest = typeMap[mtype | 0x1000].Item4;
-                    bool accepted = SetVar("shtimetmp", temporaryShotTimeTest) && GetVar("shtimetmp", out var ff) && temporaryShotTimeTest == ff;
-                    if (SetVar("shtimetmp", 0) && accepted) {
+                    if (SetVar("shtimetmp", temporaryShotTimeTest) && ((GetVar("shtimetmp", out var ff) && temporaryShotTimeTest == ff) & SetVar("shtimetmp", 0))) {
                         mtype |= 0x1000;
                     }
                 }
