@@ -14,8 +14,8 @@ namespace ActiveMaintenance
         /// </summary>
         static ActionBox()
         {
-            EmbeddedFonts.LoadEmbeddeResource("Roboto-VariableFont.ttf");
-            EmbeddedFonts.LoadEmbeddeResource("MaterialIcons-Regular.ttf");
+            EmbeddedFonts.LoadEmbeddedResource("Roboto-VariableFont.ttf");
+            EmbeddedFonts.LoadEmbeddedResource("MaterialIcons-Regular.ttf");
         }
 
         public ActionBox()

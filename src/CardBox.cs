@@ -15,7 +15,7 @@ namespace ActiveMaintenance
         /// </summary>
         static CardBox()
         {
-            EmbeddedFonts.LoadEmbeddeResource("Roboto-VariableFont.ttf");
+            EmbeddedFonts.LoadEmbeddedResource("Roboto-VariableFont.ttf");
         }
 
         public CardBox()

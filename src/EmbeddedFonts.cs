@@ -12,7 +12,7 @@ namespace ActiveMaintenance
         private static readonly PrivateFontCollection pfc = new PrivateFontCollection();
         private static readonly Dictionary<string, (int index, int len)> loaded = new Dictionary<string, (int, int)>();
 
-        internal static (int index, int len) LoadEmbeddeResource(string fontName)
+        internal static (int index, int len) LoadEmbeddedResource(string fontName)
         {
             // Both static constructors load Roboto, but the cache adds it to the collection only
             // once.

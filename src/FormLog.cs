@@ -127,17 +127,17 @@ namespace ActiveMaintenance
             {
                 if (!paused && i > 0)
                 {
-                    if (LORRONIX.SendLog(i, out uint _year, out uint _month, out uint _date, out uint hour, out uint min, out uint sec, out uint logclass, out string code))
+                    if (LORRONIX.SendLog(i, out uint year, out uint month, out uint day, out uint hour, out uint min, out uint sec, out uint eventCode, out string rawEvent))
                     {
                         // Class thresholds are upper-exclusive: 0x00-0x0F is Status, 0x10-0x1F
                         // Error, 0x20-0x2F Fault, anything from 0x30 up Unknown. The class name is
                         // then passed through the resource lookup.
-                        string logclstr = logclass < 0x10 ? "Status" : (logclass < 0x20 ? "Error" : (logclass < 0x30 ? "Fault" : "Unknown"));
+                        string eventClass = eventCode < 0x10 ? "Status" : (eventCode < 0x20 ? "Error" : (eventCode < 0x30 ? "Fault" : "Unknown"));
                         // Year arrives as two digits and gets a literal "20" prefix, so year 5
                         // prints as 2005. The index is padded to three digits, so 7 prints as 007.
-                        string line = i.ToString("D3") + "\t" + "20" + _year.ToString("D2") + "/" + _month.ToString("D2") + "/" + _date.ToString("D2") + "\t"
-                                    + hour.ToString("D2") + ":" + min.ToString("D2") + ":" + sec.ToString("D2") + "\t[" + logclass.ToString("X2") + "]\t"
-                                    + GetResourceString(logclstr) + "\t" + code + "\t" + LORRONIX.Machine.FormatLogEvent(code);
+                        string line = i.ToString("D3") + "\t" + "20" + year.ToString("D2") + "/" + month.ToString("D2") + "/" + day.ToString("D2") + "\t"
+                                    + hour.ToString("D2") + ":" + min.ToString("D2") + ":" + sec.ToString("D2") + "\t[" + eventCode.ToString("X2") + "]\t"
+                                    + GetResourceString(eventClass) + "\t" + rawEvent + "\t" + LORRONIX.Machine.FormatLogEvent(rawEvent);
                         lock (logLines)
                             logLines.Add(line);
                     }

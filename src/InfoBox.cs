@@ -13,8 +13,8 @@ namespace ActiveMaintenance
         /// </summary>
         static InfoBox()
         {
-            EmbeddedFonts.LoadEmbeddeResource("Roboto-VariableFont.ttf");
-            EmbeddedFonts.LoadEmbeddeResource("MaterialIcons-Regular.ttf");
+            EmbeddedFonts.LoadEmbeddedResource("Roboto-VariableFont.ttf");
+            EmbeddedFonts.LoadEmbeddedResource("MaterialIcons-Regular.ttf");
         }
 
         public InfoBox()

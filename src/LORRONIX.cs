@@ -8,7 +8,7 @@ namespace ActiveMaintenance {
         private static SerialPort com;
 
         public static class Machine {
-            private static readonly string[] phyisicalInputs = { "ARM", "TRG", "IN0", "IN1", "PIR" };
+            private static readonly string[] physicalInputs = { "ARM", "TRG", "IN0", "IN1", "PIR" };
 
             private static readonly string[] virtualInputs = { "arm", "trig", "in0", "in1" };
 
@@ -427,11 +427,11 @@ namespace ActiveMaintenance {
                                 uint physicalInputs = uint.Parse((string)p[1], System.Globalization.NumberStyles.HexNumber);
                                 uint virtualInputs = uint.Parse((string)p[2], System.Globalization.NumberStyles.HexNumber);
                                 string inputsDescription = "";
-                                for (int i=0; i<Machine.phyisicalInputs.Length; i++) {
+                                for (int i=0; i<Machine.physicalInputs.Length; i++) {
                                     if (inputsDescription.Length > 0) {
                                         inputsDescription += ", ";
                                     }
-                                    inputsDescription += Machine.phyisicalInputs[i] + "=" + (((physicalInputs & (1u << i)) != 0) ? "1" : "0");
+                                    inputsDescription += Machine.physicalInputs[i] + "=" + (((physicalInputs & (1u << i)) != 0) ? "1" : "0");
                                 }
                                 for (int i=0; i<Machine.virtualInputs.Length; i++) {
                                     if (inputsDescription.Length > 0) {

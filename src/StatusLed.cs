@@ -84,7 +84,7 @@ namespace ActiveMaintenance
         /// </summary>
         static StatusLed()
         {
-            EmbeddedFonts.LoadEmbeddeResource("Roboto-VariableFont.ttf");
+            EmbeddedFonts.LoadEmbeddedResource("Roboto-VariableFont.ttf");
         }
     }
 }

@@ -219,8 +219,8 @@ namespace ActiveMaintenance
         /// </summary>
         static ToggleSwitch()
         {
-            EmbeddedFonts.LoadEmbeddeResource("Roboto-VariableFont.ttf");
-            EmbeddedFonts.LoadEmbeddeResource("MaterialIcons-Regular.ttf");
+            EmbeddedFonts.LoadEmbeddedResource("Roboto-VariableFont.ttf");
+            EmbeddedFonts.LoadEmbeddedResource("MaterialIcons-Regular.ttf");
         }
     }
 }
