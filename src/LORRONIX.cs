@@ -567,7 +567,7 @@ namespace ActiveMaintenance {
             public static int GetVarDigits(string name) {
                 if (!varMap.ContainsKey(LORRONIX.Version) || !varMap[LORRONIX.Version].ContainsKey(name)) 
                     return 0;
-                return (int)varMap[LORRONIX.Version][name] & 0x000000FF;
+                return (int)(varMap[LORRONIX.Version][name] & DIGITS);
             }
             /// <summary>
             /// Unknown, unlisted or write-only names fail without traffic and yield uint.MaxValue.
@@ -580,7 +580,7 @@ namespace ActiveMaintenance {
                 }
                 // The digit count comes from the low byte of the flag word. For example, "ontime"
                 // with READ | 0x06 is read as 6 hex digits.
-                return LORRONIX.ReadInteger(name, (int)varMap[LORRONIX.Version][name] & 0x000000FF, out val, 100) || LORRONIX.ReadInteger(name, (int)varMap[LORRONIX.Version][name] & 0x000000FF, out val, 100);
+                return LORRONIX.ReadInteger(name, (int)(varMap[LORRONIX.Version][name] & DIGITS), out val, 100) || LORRONIX.ReadInteger(name, (int)(varMap[LORRONIX.Version][name] & DIGITS), out val, 100);
             }
             /// <summary>
             /// Variables flagged STATIC get a 2000 ms ACK window, others 100 ms, and one retry is
@@ -654,15 +654,15 @@ namespace ActiveMaintenance {
                     return false;
                 if (!LORRONIX.Heartbeat() || !GetVar("mtype", out mtype))
                     return false;
-                // Some models share an mtype with a variant registered under mtype | 0x1000. For
+                // Some models share an mtype with a variant registered under mtype | VARIANT_F. For
                 // example, 0x0A has max shot time 0x14, while 0x100A has 0x1E. The variant is
                 // adopted only if the device accepts, stores and reads back the variant's larger
                 // temporary shot time. Once the write is accepted, the temporary value is reset to 0
                 // whatever the read-back gives (the single & still runs the reset).
-                if (typeMap.ContainsKey(mtype | 0x1000)) {
-                    uint temporaryShotTimeTest = typeMap[mtype | 0x1000].Item4;
+                if (typeMap.ContainsKey(mtype | VARIANT_F)) {
+                    uint temporaryShotTimeTest = typeMap[mtype | VARIANT_F].Item4;
                     if (SetVar("shtimetmp", temporaryShotTimeTest) && ((GetVar("shtimetmp", out var ff) && temporaryShotTimeTest == ff) & SetVar("shtimetmp", 0))) {
-                        mtype |= 0x1000;
+                        mtype |= VARIANT_F;
                     }
                 }
                 // CPLUS, TEMPEST and COMPACT2 (family values 5 to 7) get a 50 ms minimum gap

@@ -39,7 +39,7 @@ namespace ActiveMaintenance
             // A null value reads as design mode, so hit testing stays normal in that case.
             if (!designMode ?? false)
             {
-                if (m.Msg == (int)WM_NCHITTEST)
+                if (m.Msg == WM_NCHITTEST)
                 {
                     m.Result = (IntPtr)HT_TRANSPARENT;
                     return;
