@@ -71,7 +71,6 @@ namespace ActiveMaintenance
             buttonPause.Image = ActiveMaintenance.Properties.Resources.iconPause;
 
             displayedLines = 0;
-            paused = false;
             logLines.Clear();
             closing = false;
 

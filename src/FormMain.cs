@@ -154,7 +154,7 @@ namespace ActiveMaintenance
                 ToolStripButton tc = c as ToolStripButton;
                 if (tc != null)
                 {
-                    tc.Text = tc.ToolTipText = GetResourceString(tc.Text.ToString());
+                    tc.Text = tc.ToolTipText = GetResourceString(tc.Text);
                 }
                 else if (c is ToolStripLabel lb)
                 {
@@ -168,8 +168,7 @@ namespace ActiveMaintenance
 
             // populate COM ports
             PortNames = SerialPort.GetPortNames();
-            var n = PortNames;
-            comboCOM.Items.AddRange(n);
+            comboCOM.Items.AddRange(PortNames);
             // With exactly one port, it is preselected.
             if (comboCOM.Items.Count == 1)
             {
@@ -736,9 +735,9 @@ namespace ActiveMaintenance
 
             shotStartTime = DateTime.Now;
             if (settings.ContainsKey("shtime"))
-                shotTimeout = shotStartTime.AddSeconds((double)(settings["shtime"] + 5));
+                shotTimeout = shotStartTime.AddSeconds(settings["shtime"] + 5);
             else
-                shotTimeout = shotStartTime.AddSeconds((double)(LORRONIX.Machine.MaxShotTime + 5));
+                shotTimeout = shotStartTime.AddSeconds(LORRONIX.Machine.MaxShotTime + 5);
             shooting = true;
         }
 
@@ -841,7 +840,7 @@ namespace ActiveMaintenance
 
             // Any communication or sequence failure is shown as a failed shot, whatever the device
             // reported.
-            status["failedshot"] = (uint)(rv ? failedshot : 1); // Show Failed if response error
+            status["failedshot"] = rv ? failedshot : 1; // Show Failed if response error
 
             // Clearing this flag lets the UI timer re-enable the action buttons and restore the
             // cursor.
@@ -1174,7 +1173,7 @@ namespace ActiveMaintenance
             {
                 uint vbatt = status["vbatt"];
                 // vbatt is divided by 1000 and shown with one decimal, so 12345 becomes "12.3 V".
-                infoBox_2_4.ValueText = (((double)vbatt) / 1000.0).ToString("F1") + " V";
+                infoBox_2_4.ValueText = (vbatt / 1000.0).ToString("F1") + " V";
                 if (status.ContainsKey("selfdiag"))
                 {
                     // Either of bits 8 and 9 of selfdiag switches the battery box to red with the
@@ -1291,7 +1290,7 @@ namespace ActiveMaintenance
                     {
                         // The bit number comes from the control name suffix, so toggleSwitch3
                         // reads bit 3. Renaming a switch changes which bit it shows.
-                        int n = int.Parse(tc.Name.ToString().Substring((nameof(ToggleSwitch)).Length));
+                        int n = int.Parse(tc.Name.Substring(nameof(ToggleSwitch).Length));
                         tc.State = (((status["dipswitch"] & (1 << n)) == 0) ? CheckState.Unchecked : CheckState.Checked);
                         tc.ValueText = (tc.State == CheckState.Checked) ? GetResourceString("DipSwitch" + n + "ON") : GetResourceString("DipSwitch" + n + "OFF");
                     }
@@ -1504,8 +1503,7 @@ namespace ActiveMaintenance
                 {
                     PortNames = CurrentPortNames;
                     comboCOM.Items.Clear();
-                    var n = PortNames;
-                    comboCOM.Items.AddRange(n);
+                    comboCOM.Items.AddRange(PortNames);
                     // Auto-selection happens only with a single port and nothing selected yet.
                     if (comboCOM.Items.Count == 1 && comboCOM.Text.Length == 0)
                     {

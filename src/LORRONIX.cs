@@ -441,7 +441,7 @@ namespace ActiveMaintenance {
                                 }
                                 p = new object[] { shotNumber, inputsDescription };
                             } else if (desc.Contains("BATT") || desc.Contains("ALIM")) {
-                                float volt = (float)uint.Parse((string)p[0], System.Globalization.NumberStyles.HexNumber) / 1000f;
+                                float volt = uint.Parse((string)p[0], System.Globalization.NumberStyles.HexNumber) / 1000f;
                                 string vstr = volt.ToString("F3") + "V";
                                 p = new object[] { vstr };
                             }
@@ -588,7 +588,6 @@ namespace ActiveMaintenance {
             /// </summary>
             public static bool SetVar(string name, uint val) {
                 if (!varMap.ContainsKey(LORRONIX.Version) || !varMap[LORRONIX.Version].ContainsKey(name) || (varMap[LORRONIX.Version][name] & WRITE) == 0) {
-                    val = uint.MaxValue;
                     return false;
                 }
                 return LORRONIX.WriteInteger(name, (int)(varMap[LORRONIX.Version][name] & DIGITS), val, ((varMap[LORRONIX.Version][name] & STATIC) != 0 ? 2000 : 100)) ||
@@ -728,7 +727,7 @@ namespace ActiveMaintenance {
         /// sent as four uppercase hex digits. Recv checks incoming frames the same way.
         /// </summary>
         public static void Send(string buffer) {
-            string s = buffer.ToString() + "*";
+            string s = buffer + "*";
             byte[] b = Encoding.ASCII.GetBytes(s);
             ushort crc = ComputeCRC16(b, b.Length);
             string crcs = crc.ToString("X4");
@@ -1151,20 +1150,18 @@ namespace ActiveMaintenance {
             Send(sb.ToString());
             // A log reply is allowed 44 extra characters of transfer time.
             bool e = Recv(100 + ExpectedReplyDuration(null, 44), out string sr) > 0;
-            int p = 0;
-            year = month = day = hour = min = sec = eventCode = (uint)p;
+            year = month = day = hour = min = sec = eventCode = 0u;
             numlog = 0u;
             // The reply is parsed even when Recv failed, but the result is used only when both the
             // receive succeeded and all 9 fields matched.
-            p = swscanf(sr, LOG_FORMAT, ref numlog, ref year, ref month, ref day, ref hour, ref min, ref sec, ref eventCode, sb);
+            int p = swscanf(sr, LOG_FORMAT, ref numlog, ref year, ref month, ref day, ref hour, ref min, ref sec, ref eventCode, sb);
             if (e && p == 9) {
                 description = sb.ToString();
                 return (Error = false, true).Item2;
             }
-            // On failure, every numeric output is set to uint.MaxValue (-1 cast to uint) and the
-            // description is empty.
-            p = -1;
-            year = month = day = hour = min = sec = eventCode = (uint)p;
+            // On failure, every numeric output is set to uint.MaxValue and the description is
+            // empty.
+            year = month = day = hour = min = sec = eventCode = uint.MaxValue;
             description = string.Empty;
             return (Error = true, false).Item2;
         }
